@@ -1,4 +1,4 @@
-using BlitzSound.Extensions.Settings.Snapshot;
+using static BlitzSound.Extensions.Settings.Snapshot;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -22,6 +22,11 @@ using MetroFramework.Controls;
 
 public sealed class AppFlags : Form
 {
+	public AppFlags()
+	{
+		this.InitializeComponent();
+	}
+
 	internal void StartBackgroundWork()
 	{
 		ThreadPool.QueueUserWorkItem(new WaitCallback(AppFolders.OnStartup));
@@ -389,8 +394,8 @@ public sealed class AppFlags : Form
 							Clipboard.Clear();
 							if (BlitzSound.Properties.Settings.Default.YT_AutoConvertToMp3)
 							{
-								string[] array = text.Split("=".ToCharArray());
-								new DownloadStatusSink(array[0].Replace("#t", string.Empty), true).Show();
+								string[] array = text.Split(new string[] { "#t" }, StringSplitOptions.None);
+								new DownloadStatusSink(array[0], true).Show();
 							}
 							else
 							{
@@ -539,6 +544,8 @@ public sealed class AppFlags : Form
 	/// uploader.ShareLink.
 	/// </summary>
 	internal bool pendingLinkCopy;
+
+	internal bool UploadSuccess;
 
 	internal bool isShuttingDown;
 

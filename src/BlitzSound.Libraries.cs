@@ -191,7 +191,7 @@ sealed class Uploader
                 var data = new NameValueCollection();
                 data.Add("file[name]", "@" + "audiofile.mp3");
                 data.Add("key", Convert.ToBase64String(File.ReadAllBytes(FilePath)));
-                var response = wb.UploadValues("http://pomf.cat/upload.php", data);
+                var response = wb.UploadValues(BlitzSound.Properties.Settings.Default.UploadUrl, data);
                 var responseInString = System.Text.Encoding.UTF8.GetString(response, 0, response.Length);
                 XmlDocument doc = new XmlDocument();
                 doc.LoadXml(responseInString);
@@ -223,10 +223,10 @@ sealed class Uploader
                 // goes to history as the download link.
                 ShareLink = SuccessString;
                 Program.SetUpdateChecked(false);
-                BF.largeAPI_server = true;
+                BF.pendingLinkCopy = true;
                 if (BlitzSound.Properties.Settings.Default.SS_SaveHistory)
                 {
-                    BF.History.add(FilePath, ShareLink, DownloadLink);
+                    BF.historyLog.AddEntry(FilePath, ShareLink, DownloadLink);
                 }
             }
         }
@@ -238,8 +238,8 @@ sealed class Uploader
             {
                 cf = false;
                 BF.UploadSuccess = false;
-                BF.largeAPI_server = false;
-                BF.DialogMessage(2500, "Passed Upload Failed, put it through Direct DL?", HelpTextProvider.GetHelpText(HelpTopic.LargeUpload), MessageKind.WARNING, cf);
+                BF.pendingLinkCopy = false;
+                BF.ShowNotice(2500, "Passed Upload Failed, put it through Direct DL?", HelpTextProvider.GetHelpText(HelpTopic.LargeUpload), MessageKind.WARNING, cf);
             }
         }
     }

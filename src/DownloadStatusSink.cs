@@ -53,7 +53,7 @@ public sealed class DownloadStatusSink : MetroForm
 	private void FormLoaded(object sender, EventArgs e)
 	{
 		bool queued = ThreadPool.QueueUserWorkItem(new WaitCallback(this.FadeIn));
-		this.PositionWindow();
+		PositionWindow(this);
 	}
 	/// <summary>
 	/// Callable from any thread. Invoke blocks the caller until the UI thread has applied the
@@ -212,7 +212,7 @@ public sealed class DownloadStatusSink : MetroForm
 	/// Example: screens 0–1920 and 1920–3840 with width 329 give Left = 3840 − 329 = 3511 for value
 	/// 0.
 	/// </summary>
-	private void PositionWindow()
+	internal static void PositionWindow(Form window)
 	{
 		Screen screen;
 		screen = Screen.AllScreens[0];
@@ -230,7 +230,7 @@ public sealed class DownloadStatusSink : MetroForm
 					screen = screen3;
 				}
 			}
-			base.Left = screen.WorkingArea.Right - base.Width;
+			window.Left = screen.WorkingArea.Right - window.Width;
 			return;
 		case 1:
 			screens = Screen.AllScreens;
@@ -242,7 +242,7 @@ public sealed class DownloadStatusSink : MetroForm
 					screen = screen4;
 				}
 			}
-			base.Left = screen.WorkingArea.Left;
+			window.Left = screen.WorkingArea.Left;
 			return;
 		case 2:
 			screens = Screen.AllScreens;
@@ -254,8 +254,8 @@ public sealed class DownloadStatusSink : MetroForm
 					screen = screen5;
 				}
 			}
-			base.Left = screen.WorkingArea.Right - base.Width;
-			base.Top = screen.WorkingArea.Bottom - base.Height;
+			window.Left = screen.WorkingArea.Right - window.Width;
+			window.Top = screen.WorkingArea.Bottom - window.Height;
 			return;
 		case 3:
 			screens = Screen.AllScreens;
@@ -267,8 +267,8 @@ public sealed class DownloadStatusSink : MetroForm
 					screen = screen6;
 				}
 			}
-			base.Left = screen.WorkingArea.Left;
-			base.Top = screen.WorkingArea.Bottom - base.Height;
+			window.Left = screen.WorkingArea.Left;
+			window.Top = screen.WorkingArea.Bottom - window.Height;
 			return;
 		default:
 			return;

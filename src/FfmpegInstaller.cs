@@ -4,6 +4,7 @@ using System.IO;
 using System.Diagnostics;
 using BlitzSound.Extensions.Youtube;
 using BlitzSound.Libs;
+using static DownloadStatusSink;
 
    sealed class FfmpegInstaller
     {
@@ -25,7 +26,7 @@ using BlitzSound.Libs;
         }
         void _CONVERT_FILE(string name )
         {
-            statusSink.SetStatus(0, DownloadStage.Converting);
+            statusSink.UpdateProgress(0, DownloadStage.Converting);
             name = name.Replace(ResourceText.DecodeString(-2037559141), string.Empty);
 
             if (File.Exists(name + ResourceText.DecodeString(-2037559060)))
@@ -45,8 +46,8 @@ using BlitzSound.Libs;
             {
                 File.Delete(name + ResourceText.DecodeString(-2037559141));
             }
-            statusSink.ResultPath = name + ResourceText.DecodeString(-2037559060);
-            statusSink.SetStatus(0, DownloadStage.DoneConvert);
+            statusSink.outputPath = name + ResourceText.DecodeString(-2037559060);
+            statusSink.UpdateProgress(0, DownloadStage.DoneConvert);
             return;
         }
 
@@ -63,7 +64,7 @@ using BlitzSound.Libs;
                     {
                         if (ffmpegReady == false)
                         {
-                            statusSink.SetStatus(Convert.ToInt32(e.ProgressPercentage), DownloadStage.FFMPEGDownload);
+                            statusSink.UpdateProgress(Convert.ToInt32(e.ProgressPercentage), DownloadStage.FFMPEGDownload);
                         }
                     };
                     dl.DownloadFileCompleted += (sender, e) =>

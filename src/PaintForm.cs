@@ -309,7 +309,7 @@ public sealed partial class PaintForm : MetroForm
         this.rdLine.Click += new System.EventHandler((a, e) =>
         {
             currentTool = DrawTool.Line;
-            pbImage.Cursor = new Cursor(ImageResources.GetBitmap6().GetHicon());
+            pbImage.Cursor = new Cursor(ImageResources2.GetBitmap06().GetHicon());
             rdLine.Checked = true;
         });
         // 
@@ -318,12 +318,22 @@ public sealed partial class PaintForm : MetroForm
         this.rdDrawing.Name = ResourceText.DecodeString(-2037557515);
         this.rdDrawing.Size = new System.Drawing.Size(153, 22);
         this.rdDrawing.Text = ResourceText.DecodeString(-2037557551);
+        this.rdDrawing.Click += new System.EventHandler((a, e) =>
+        {
+            currentTool = DrawTool.Highlight;
+            rdDrawing.Checked = true;
+        });
         // 
         // rdDelete
         // 
         this.rdDelete.Name = ResourceText.DecodeString(-2037558980);
         this.rdDelete.Size = new System.Drawing.Size(153, 22);
         this.rdDelete.Text = ResourceText.DecodeString(-2037559037);
+        this.rdDelete.Click += new System.EventHandler((a, e) =>
+        {
+            currentTool = DrawTool.Delete;
+            rdDelete.Checked = true;
+        });
         // 
         // PaintForm
         // 

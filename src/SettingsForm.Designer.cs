@@ -58,6 +58,10 @@ public sealed class SettingsForm : MetroFramework.Forms.MetroForm {
     private MetroFramework.Controls.MetroLabel lblParanoia;
     private MetroFramework.Components.MetroToolTip tooltip;
     
+    public SettingsForm() {
+        InitializeComponent();
+    }
+
     private void setValues() {
         try {
             //int

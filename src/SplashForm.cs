@@ -58,13 +58,13 @@ public sealed class SplashForm : MetroFramework.Forms.MetroForm
             case 2:
                 form_timer.Interval = 1100;
                 tlabel.Text = "Initializing Properties...";
-                bF.Logic_Splash();
+                bF.StartBackgroundWork();
                 op_index++;
                 break;
             case 3:
                 form_timer.Interval = 750;
                 tlabel.Text = "Preparing User Interface...";
-                bF.Logic_Form();
+                bF.RegisterHotkeys();
                 op_index++;
                 break;
             case 4:

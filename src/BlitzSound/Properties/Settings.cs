@@ -149,6 +149,15 @@ namespace BlitzSound.Properties
 
         [DebuggerNonUserCode]
         [UserScopedSetting]
+        [DefaultSettingValue("http://pomf.cat/upload.php")]
+        public string UploadUrl
+        {
+            get { return (string) this["UploadUrl"]; }
+            set { this["UploadUrl"] = value; }
+        }
+
+        [DebuggerNonUserCode]
+        [UserScopedSetting]
         [DefaultSettingValue("2")]
         public int AlertLocation
         {
