@@ -15,8 +15,8 @@ using BlitzSound.Properties;
 
 /// <summary>
 ///     The program, started once as Program.Main starts it, on a UI thread of its own. Tests
-///     drive it on that thread and wait for what it shows. Programs it opens through the shell
-///     (xdg-open) are recorded instead of run.
+///     drive it on that thread and wait for what it shows. Scripts that tests put in place of
+///     files the program opens write their path to ShellLog.
 /// </summary>
 internal static class RunningProgram
 {
@@ -24,20 +24,17 @@ internal static class RunningProgram
     internal static readonly AppFlags App;
     internal static readonly AlertForm StartNotice;
     internal static readonly Form Splash;
+    internal static readonly Thread UiThread;
 
     static RunningProgram()
     {
         Settings.Default.Reset();
         Snapshot.Default.Reset();
         Settings.Default.SS_Upload = false;
-        string bin = Path.Combine(Path.GetTempPath(), "blitzsound-tests-bin");
-        Directory.CreateDirectory(bin);
-        File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" >> '" + ShellLog + "'\n");
-        System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
-        Environment.SetEnvironmentVariable("PATH", bin + ":" + Environment.GetEnvironmentVariable("PATH"));
-        Thread ui = new Thread(() => typeof(AppFlags).Assembly.EntryPoint.Invoke(null, null)) { IsBackground = true };
-        ui.SetApartmentState(ApartmentState.STA);
-        ui.Start();
+        File.Delete(ShellLog);
+        UiThread = new Thread(() => typeof(AppFlags).Assembly.EntryPoint.Invoke(null, null)) { IsBackground = true };
+        UiThread.SetApartmentState(ApartmentState.STA);
+        UiThread.Start();
         Splash = WaitFor(() => Application.OpenForms.OfType<SplashForm>().FirstOrDefault());
         App = WaitFor(() => Application.OpenForms.OfType<AppFlags>().FirstOrDefault(f => f.isReady), 20000);
         StartNotice = WaitFor(() => Application.OpenForms.OfType<AlertForm>().FirstOrDefault());
