@@ -6,7 +6,6 @@ using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using Xunit.Abstractions;
-using Xunit.Sdk;
 using BlitzSound.Extensions.Settings;
 using BlitzSound.Properties;
 
@@ -28,8 +27,18 @@ internal static class RunningProgram
 
     static RunningProgram()
     {
-        Settings.Default.Reset();
-        Snapshot.Default.Reset();
+        // Start from the default settings, whatever an earlier run stored.
+        foreach (System.Configuration.ApplicationSettingsBase settings in new System.Configuration.ApplicationSettingsBase[] { Settings.Default, Snapshot.Default })
+        {
+            foreach (PropertyInfo property in settings.GetType().GetProperties())
+            {
+                var value = property.GetCustomAttribute<System.Configuration.DefaultSettingValueAttribute>();
+                if (value != null)
+                {
+                    property.SetValue(settings, System.ComponentModel.TypeDescriptor.GetConverter(property.PropertyType).ConvertFromInvariantString(value.Value));
+                }
+            }
+        }
         Settings.Default.SS_Upload = false;
         File.Delete(ShellLog);
         UiThread = new Thread(() => typeof(AppFlags).Assembly.EntryPoint.Invoke(null, null)) { IsBackground = true };
@@ -55,8 +64,20 @@ internal static class RunningProgram
     /// </summary>
     internal static void Later(Action action)
     {
-        App.BeginInvoke(action);
+        App.BeginInvoke(new Action(() =>
+        {
+            try
+            {
+                action();
+            }
+            catch (Exception e)
+            {
+                laterFailure = e;
+            }
+        }));
     }
+
+    private static Exception laterFailure;
 
     /// <summary>
     ///     Polls the UI thread until the function gives something other than null or false.
@@ -66,6 +87,12 @@ internal static class RunningProgram
         DateTime end = DateTime.Now.AddMilliseconds(timeoutMs);
         while (true)
         {
+            if (laterFailure != null)
+            {
+                Exception failure = laterFailure;
+                laterFailure = null;
+                throw new InvalidOperationException("An action on the UI thread failed", failure);
+            }
             T value = App == null ? func() : OnUi(func);
             if (value != null && !value.Equals(false))
             {
@@ -73,7 +100,7 @@ internal static class RunningProgram
             }
             if (DateTime.Now > end)
             {
-                throw new TimeoutException("Waited in vain for " + func.Method.Name);
+                throw new TimeoutException("Waited in vain; open: " + OnUi(() => string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + (f.Visible ? "+" : "-")))));
             }
             Thread.Sleep(100);
         }
