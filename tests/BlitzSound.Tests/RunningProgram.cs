@@ -116,7 +116,7 @@ internal static class RunningProgram
     /// </summary>
     internal static string Answer(DialogResult result)
     {
-        Form box = WaitFor(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm"));
+        Form box = WaitFor(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible));
         return OnUi(() =>
         {
             string text = string.Join("\n", box.Controls.Cast<Control>().Select(c => c.Text)) + Get(box, "msgbox_text");

@@ -18,23 +18,28 @@ public class ScreenshotTests
         return new Bitmap(new MemoryStream(File.ReadAllBytes(SavedPath)));
     }
 
+    /// <summary>
+    ///     Calls the control's mouse handler. Tests call it within one call on the UI thread, so
+    ///     that no mouse event of the display comes in between.
+    /// </summary>
     private static void Mouse(Control control, string handler, int x, int y)
     {
         MethodInfo method = control.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic);
-        object[] args = method.GetParameters().Length == 2
-            ? new object[] { control, new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) }
-            : new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) };
-        OnUi(() => method.Invoke(control, args));
+        MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, x, y, 0);
+        method.Invoke(control, method.GetParameters().Length == 2 ? new object[] { control, e } : new object[] { e });
     }
 
     private static void Stroke(PaintForm paint, int x1, int y1, int x2, int y2)
     {
-        Mouse(paint, "pbImage_MouseDown", x1, y1);
-        for (int step = 0; step <= 10; step++)
+        OnUi(() =>
         {
-            Mouse(paint, "pbImage_MouseMove", x1 + (x2 - x1) * step / 10, y1 + (y2 - y1) * step / 10);
-        }
-        Mouse(paint, "pbImage_MouseUp", x2, y2);
+            Mouse(paint, "pbImage_MouseDown", x1, y1);
+            for (int step = 0; step <= 10; step++)
+            {
+                Mouse(paint, "pbImage_MouseMove", x1 + (x2 - x1) * step / 10, y1 + (y2 - y1) * step / 10);
+            }
+            Mouse(paint, "pbImage_MouseUp", x2, y2);
+        });
     }
 
     private static void Hotkey(int id)
@@ -65,18 +70,16 @@ public class ScreenshotTests
         File.Delete(SavedPath);
         Later(() => ((ToolStripItem)Get(App, "quickCaptureMenuItem")).PerformClick());
         Form overlay = WaitForForm<SelectionOverlayForm>(f => f.Visible);
-        Mouse(overlay, "OnMouseDown", 150, 150);
-        Mouse(overlay, "OnMouseMove", 250, 250);
-        using (Bitmap drawn = OnUi(() =>
+        // The selection is drawn as it is dragged: check the overlay's picture before the release.
+        Bitmap drawn = new Bitmap(overlay.Width, overlay.Height);
+        OnUi(() =>
         {
-            Bitmap bitmap = new Bitmap(overlay.Width, overlay.Height);
-            overlay.DrawToBitmap(bitmap, overlay.ClientRectangle);
-            return bitmap;
-        }))
-        {
-            Assert.Equal(Snapshot.Default.SelectionColor.ToArgb(), drawn.GetPixel(150, 150).ToArgb());
-        }
-        Mouse(overlay, "OnMouseUp", 250, 250);
+            Mouse(overlay, "OnMouseDown", 150, 150);
+            Mouse(overlay, "OnMouseMove", 250, 250);
+            overlay.DrawToBitmap(drawn, overlay.ClientRectangle);
+            Mouse(overlay, "OnMouseUp", 250, 250);
+        });
+        Assert.Equal(Snapshot.Default.SelectionColor.ToArgb(), drawn.GetPixel(150, 150).ToArgb());
         WaitFor(() => File.Exists(SavedPath));
         OnUi(() => target.Close());
         using (Bitmap saved = Saved())
@@ -129,13 +132,16 @@ public class ScreenshotTests
                 Click(paint, "rdDrawing");
                 Stroke(paint, 10, 30, 60, 50);
                 Click(paint, "rdDelete");
-                Mouse(paint, "pbImage_MouseDown", 35, 40);
-                Mouse(paint, "pbImage_MouseUp", 35, 40);
+                OnUi(() =>
+                {
+                    Mouse(paint, "pbImage_MouseDown", 35, 40);
+                    Mouse(paint, "pbImage_MouseUp", 35, 40);
+                });
                 Assert.Equal(1, OnUi(() => ((System.Collections.ICollection)Get(paint, "strokes")).Count));
 
                 Later(() => paint.Close());
                 Answer(DialogResult.Yes);
-                WaitFor(() => paint.IsDisposed || !paint.Visible);
+                WaitFor(() => paint.IsDisposed);
                 using (Bitmap saved = Saved())
                 {
                     Assert.Equal(Color.Red.ToArgb(), saved.GetPixel(35, 10).ToArgb());
