@@ -44,11 +44,18 @@ internal sealed class LocalServer : IDisposable
                     }
                 }
                 Tuple<int, string, byte[]> reply = answer(context.Request);
-                context.Response.StatusCode = reply.Item1;
-                context.Response.ContentType = reply.Item2;
-                context.Response.ContentLength64 = reply.Item3.Length;
-                context.Response.OutputStream.Write(reply.Item3, 0, reply.Item3.Length);
-                context.Response.Close();
+                try
+                {
+                    context.Response.StatusCode = reply.Item1;
+                    context.Response.ContentType = reply.Item2;
+                    context.Response.ContentLength64 = reply.Item3.Length;
+                    context.Response.OutputStream.Write(reply.Item3, 0, reply.Item3.Length);
+                    context.Response.Close();
+                }
+                catch (Exception)
+                {
+                    // The client may stop reading early, as yt-dlp does when it only looks at a video.
+                }
             }
         }) { IsBackground = true }.Start();
     }

@@ -163,3 +163,14 @@ public sealed class ExitTestsLast : ITestCollectionOrderer
         return collections.OrderBy(c => c.DisplayName.Contains("ExitTests"));
     }
 }
+
+/// <summary>
+///     The base of the test classes: the program runs before a test sets anything.
+/// </summary>
+public abstract class ProgramTest
+{
+    protected ProgramTest()
+    {
+        System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(RunningProgram).TypeHandle);
+    }
+}

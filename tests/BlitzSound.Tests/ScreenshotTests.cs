@@ -9,7 +9,7 @@ using BlitzSound.Extensions.Settings;
 using BlitzSound.Properties;
 using static RunningProgram;
 
-public class ScreenshotTests
+public class ScreenshotTests : ProgramTest
 {
     private static readonly string SavedPath = AppFolders.NextFreeFilePath();
 

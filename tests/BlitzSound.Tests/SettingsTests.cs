@@ -6,7 +6,7 @@ using BlitzSound.Extensions.Settings;
 using BlitzSound.Properties;
 using static RunningProgram;
 
-public class SettingsTests
+public class SettingsTests : ProgramTest
 {
     private static SettingsForm Open()
     {

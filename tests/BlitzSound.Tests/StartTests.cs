@@ -8,7 +8,7 @@ using Xunit;
 using BlitzSound.Properties;
 using static RunningProgram;
 
-public class StartTests
+public class StartTests : ProgramTest
 {
     [Fact]
     public void StartBuildsTheTrayProgramAndShowsTheStartNotice()

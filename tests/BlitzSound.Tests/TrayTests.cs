@@ -9,7 +9,7 @@ using BlitzSound.Libs;
 using BlitzSound.Properties;
 using static RunningProgram;
 
-public class TrayTests
+public class TrayTests : ProgramTest
 {
     private static string TextOf(Form form, string label)
     {
@@ -99,7 +99,7 @@ internal sealed class FaultyControl : Control
     }
 }
 
-public class ExitTests
+public class ExitTests : ProgramTest
 {
     [Fact]
     public void ExitItemEndsTheProgram()
