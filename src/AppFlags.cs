@@ -460,7 +460,7 @@ public sealed class AppFlags : Form
 		this.folderMenuItem.Text = lang.f.Menu_ScreenshotFolder;
 		this.folderMenuItem.Click += new EventHandler(delegate(object sender, EventArgs e)
 		{
-			Process.Start(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "BlitzSound"));
+			Process.Start(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\BlitzSound");
 		});
 		this.settingsMenuItem.Image = ImageResources2.GetBitmap12();
 		this.settingsMenuItem.Name = "id";

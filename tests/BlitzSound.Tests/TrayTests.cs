@@ -41,6 +41,9 @@ public class TrayTests : ProgramTest
     {
         Click(App, "updateMenuItem");
         Assert.NotNull(WaitForForm<Form>(f => f.GetType().Name == "BalloonWindow" && f.Text == lang.f.Update_Unreachable));
+        // At start with Int_AutoUpdate off, it returns before it asks or tells anything.
+        Settings.Default.Int_AutoUpdate = false;
+        AppUtilities.NotifyUpdateStatus(false, null);
     }
 
     [Fact]
