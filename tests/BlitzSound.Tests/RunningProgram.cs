@@ -140,11 +140,6 @@ internal static class RunningProgram
         return null;
     }
 
-    internal static object Call(object target, string name, params object[] args)
-    {
-        return target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
-    }
-
     internal static void Click(object target, string field)
     {
         OnUi(() => ((ToolStripItem)Get(target, field)).PerformClick());
