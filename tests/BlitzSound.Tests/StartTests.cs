@@ -34,6 +34,32 @@ public class StartTests : ProgramTest
     }
 
     [Fact]
+    public void NoticeSitsInTheCornerThatAlertLocationNames()
+    {
+        System.Drawing.Rectangle area = Screen.AllScreens[0].WorkingArea;
+        try
+        {
+            foreach (int location in new[] { 0, 3 })
+            {
+                Settings.Default.AlertLocation = location;
+                OnUi(() => App.ShowNotice(60000, "corner", location.ToString(), MessageKind.INFO, false));
+                AlertForm notice = WaitForForm<AlertForm>(f => ((Label)Get(f, "messageLabel")).Text == location.ToString());
+                System.Drawing.Point at = OnUi(() => notice.Location);
+                Assert.Equal(location == 0 ? area.Right - notice.Width : area.Left, at.X);
+                if (location == 3)
+                {
+                    Assert.Equal(area.Bottom - notice.Height, at.Y);
+                }
+                OnUi(() => notice.Close());
+            }
+        }
+        finally
+        {
+            Settings.Default.AlertLocation = 2;
+        }
+    }
+
+    [Fact]
     public void RunKeyEntryFollowsTheSetting()
     {
         try

@@ -34,6 +34,7 @@ public class UploadTests : ProgramTest
             Assert.Equal(new object[] { AppFolders.NextFreeFilePath(), link, link }, row.ItemArray.Take(3).ToArray());
             string saved = File.ReadAllText(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "BlitzSound", "Upload History.xml"));
             Assert.Contains(link, saved);
+            Assert.Equal(App.historyLog.HistoryTable.Rows.Count, new HistoryStore().HistoryTable.Rows.Count);
         }
     }
 
