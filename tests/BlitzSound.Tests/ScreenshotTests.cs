@@ -42,6 +42,11 @@ public class ScreenshotTests : ProgramTest
         });
     }
 
+    private static Button PreviewButton(PreviewDialog preview, string text)
+    {
+        return (Button)preview.Controls.OfType<FlowLayoutPanel>().Single().Controls.Cast<Control>().Single(c => c.Text == text);
+    }
+
     private static void Hotkey(int id)
     {
         object[] args = { Message.Create(IntPtr.Zero, 786, (IntPtr)id, IntPtr.Zero) };
@@ -125,7 +130,7 @@ public class ScreenshotTests : ProgramTest
             {
                 Later(() => ((ToolStripItem)Get(App, "fullscreenMenuItem")).PerformClick());
                 PreviewDialog preview = WaitForForm<PreviewDialog>(f => f.Visible);
-                Later(() => ((Button)preview.Controls.OfType<FlowLayoutPanel>().Single().Controls.Cast<Control>().Single(c => c.Text == "Edit")).PerformClick());
+                Later(() => PreviewButton(preview, "Edit").PerformClick());
                 PaintForm paint = WaitForForm<PaintForm>(f => f.Visible);
                 Click(paint, "rdLine");
                 Stroke(paint, 10, 10, 60, 10);
@@ -149,7 +154,7 @@ public class ScreenshotTests : ProgramTest
                 }
 
                 string key = Convert.ToBase64String(File.ReadAllBytes(SavedPath));
-                Later(() => ((Button)preview.Controls.OfType<FlowLayoutPanel>().Single().Controls.Cast<Control>().Single(c => c.Text == "Upload")).PerformClick());
+                Later(() => PreviewButton(preview, "Upload").PerformClick());
                 Assert.True(WaitFor(() => preview.IsDisposed || !preview.Visible));
                 Assert.Contains("key=" + key, Uri.UnescapeDataString(WaitFor(() => server.Posts.FirstOrDefault())));
             }
